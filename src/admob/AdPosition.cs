@@ -1,0 +1,24 @@
+namespace admob {
+	/// <summary>
+	/// Ad position.
+	/// </summary>
+	/// <description>
+	/// Google Admob supported position.
+	/// </description>
+	public class AdPosition
+	{
+		public static readonly int TOP_LEFT = 1;
+		public static readonly int TOP_CENTER = 2;
+		public static readonly int TOP_RIGHT = 3;
+		public static readonly int MIDDLE_LEFT = 4;
+		public static readonly int MIDDLE_CENTER = 5;
+		public static readonly int MIDDLE_RIGHT = 6;
+		public static readonly int BOTTOM_LEFT = 7;
+		public static readonly int BOTTOM_CENTER = 8;
+		public static readonly int BOTTOM_RIGHT = 9;
+		/// <summary>
+		/// ABSOLUTE has no initializer, so it is 0, apart from the grid positions numbered 1 to 9.
+		/// </summary>
+		public static readonly int ABSOLUTE;
+	}
+}
