@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class AmmoCount : MonoBehaviour
+{
+    public static int amoo_curr, bull_left;
+}
