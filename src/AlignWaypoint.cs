@@ -8,7 +8,7 @@ public class AlignWaypoint : MonoBehaviour
         if (Terrain.activeTerrain)
         {
             // Runs every frame, keeping x and z and setting y to the terrain height.
-            float terrainHeight = Terrain.activeTerrain.SampleHeight(transform.position);
+            float terrainHeight = Terrain.activeTerrain.SampleHeight(transform.position) + Terrain.activeTerrain.transform.position.y;
             transform.position = new Vector3(transform.position.x, terrainHeight, transform.position.z);
         }
     }

@@ -29,7 +29,7 @@ public class DisplayTimer : MonoBehaviour
 
     void Delay_health()
     {
-        if (FPSPlayer.curr_health != 0 && FPSPlayer.curr_health < 1)
+        if (FPSPlayer.curr_health < 1)
         {
            isGameOver = true;
         }

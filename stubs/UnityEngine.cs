@@ -30,7 +30,7 @@ namespace UnityEngine
     public class Terrain : Behaviour
     {
         public static Terrain activeTerrain;
-        public Func<float, float, float> height; // set by the scene
+        public Func<float, float, float> height; // set by the scene, local to the terrain
         public float SampleHeight(Vector3 position) => height(position.x, position.z);
     }
 

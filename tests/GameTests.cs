@@ -87,6 +87,6 @@ public class GameTests
         Assert.True(DisplayTimer.isGameOver);
         hud = StartHud(5, 0, 0);
         Run(200, hud);
-        Assert.False(DisplayTimer.isGameOver);
+        Assert.True(DisplayTimer.isGameOver);
     }
 }
