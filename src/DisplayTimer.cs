@@ -23,7 +23,6 @@ public class DisplayTimer : MonoBehaviour
         isGameOver = false;
         
         timing = minutes;
-        seconds = seconds;
     }
 
 
